@@ -1,0 +1,1 @@
+CREATE TABLE Filmi (Naslov TEXT, Leto INTEGER);
